@@ -601,7 +601,6 @@ namespace BlinkPresentationTimer
             try
             {
                 span = swTimer.Elapsed;
-                DrawTime(span);
                 tList = settings.GetGateTimeList();
                 if (closing)
                 {
@@ -619,6 +618,8 @@ namespace BlinkPresentationTimer
                     {
                         return;
                     }
+                    // Drawn here, on the UI thread, as the picture box may only be touched there.
+                    DrawTime(span);
 
                     if (span.TotalSeconds < tList[0])
                     {
@@ -723,6 +724,7 @@ namespace BlinkPresentationTimer
                 // forces a fresh bitmap.
                 if (bmpBuffer[idx] == null || bmpBuffer[idx].Width != pbTimerWidth || bmpBuffer[idx].Height != pbTimerHeight)
                 {
+                    bmpBuffer[idx]?.Dispose();
                     bmpBuffer[idx] = new Bitmap(pbTimerWidth, pbTimerHeight);
                 }
 
@@ -744,6 +746,8 @@ namespace BlinkPresentationTimer
                     };
 
                     g.DrawString(txt, font, txtB, point);
+                    font.Dispose();
+                    txtB.Dispose();
                 }
                 // The picture box is handed one of the ring's bitmaps; this bitmap is not redrawn
                 // until the index comes back to the same slot.
@@ -873,6 +877,7 @@ namespace BlinkPresentationTimer
                     string txt = $"{88:00}:{88:00}";
                     while (true)
                     {
+                        font.Dispose();
                         font = new Font("Arial", fSize);
                         SizeF size = g.MeasureString(txt, font);
                         float sa = pbTimerWidth * 0.9f - size.Width;
@@ -884,6 +889,7 @@ namespace BlinkPresentationTimer
                         }
                         fSize += 1;
                     }
+                    font.Dispose();
                     fSize -= 1;
                 }
                 fontSize = fSize;

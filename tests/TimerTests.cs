@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,12 +18,17 @@ namespace BlinkPresentationTimer.Tests
                     Find<NumericUpDown>(form, "nud" + phase + "m").Value = 0;
                     Find<NumericUpDown>(form, "nud" + phase + "s").Value = 3;
                 }
+                // The time is drawn into the picture box on the UI thread only.
+                int ui = Thread.CurrentThread.ManagedThreadId;
+                bool offUi = false;
+                Find<PictureBox>(form, "pbTime").Invalidated += (sender, e) => offUi |= Thread.CurrentThread.ManagedThreadId != ui;
                 Button start = Find<Button>(form, "btnStart");
                 start.PerformClick();
                 Assert.False(start.Enabled);
 
                 PumpUntil(() => start.Enabled, 20000);
                 Assert.True(start.Enabled);
+                Assert.False(offUi);
                 Assert.False(Find<Button>(form, "btnPause").Enabled);
                 Assert.False(Find<Button>(form, "btnStop").Enabled);
                 foreach (string bar in new[] { "pbT1", "pbT2", "pbT3" })
